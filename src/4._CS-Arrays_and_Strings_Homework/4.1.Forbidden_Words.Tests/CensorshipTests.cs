@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace Forbidden_words
+{
+    public class CensorshipTests
+    {
+        [Fact]
+        public void ProgramPrintsItsTextWithTheForbiddenWordsCensored()
+        {
+            StringWriter output = new StringWriter();
+            TextWriter consoleOut = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                typeof(Censorship).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                Console.SetOut(consoleOut);
+            }
+
+            Assert.Equal("********* announced its next generation *** compiler called PHP4NET. It is based on .NET Framework 4.0 and is implemented as a dynamic language in ***. Read more news from ********* at their web site: http://www.*********.com." + Environment.NewLine, output.ToString());
+        }
+
+        [Fact]
+        public void WordLongerThanTheTextThrows()
+        {
+            Censorship censorship = new Censorship("PHP", new[] { "Microsoft" });
+
+            Assert.Throws<ArgumentException>(() => censorship.CensorshipText());
+        }
+    }
+}
