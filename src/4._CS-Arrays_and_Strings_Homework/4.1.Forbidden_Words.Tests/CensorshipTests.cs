@@ -31,5 +31,17 @@ namespace Forbidden_words
 
             Assert.Throws<ArgumentException>(() => censorship.CensorshipText());
         }
+
+        [Theory]
+        // An occurrence inside a longer word does not end the search
+        [InlineData("Forbidden: spam, SPAM and Spam; eggs are fine but eggspam is not spam.", new[] { "spam", "eggs" }, "Forbidden: ****, **** and ****; **** are fine but eggspam is not ****.")]
+        // A word followed by a digit at the start of the text is part of a longer word
+        [InlineData("PHP4NET is built on PHP", new[] { "PHP" }, "PHP4NET is built on ***")]
+        // A text that is only the word, in another case
+        [InlineData("php", new[] { "PHP" }, "***")]
+        public void CensorsEachWholeWordOccurrence(string text, string[] words, string expected)
+        {
+            Assert.Equal(expected, new Censorship(text, words).CensorshipText());
+        }
     }
 }

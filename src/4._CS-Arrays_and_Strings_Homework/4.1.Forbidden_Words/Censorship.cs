@@ -34,7 +34,7 @@ namespace Forbidden_words
                 throw new ArgumentException();
             }
 
-            if (text.CompareTo(word) == 0)
+            if (startIndex == 0 && string.Compare(text, word, StringComparison.OrdinalIgnoreCase) == 0)
             {
                 return 0;
             }
@@ -49,9 +49,9 @@ namespace Forbidden_words
             // The word is at the beginning
             if (currentIndex == 0)
             {
-                if (char.IsLetter(text[currentIndex + word.Length]))
+                if (char.IsLetterOrDigit(text[currentIndex + word.Length]))
                 {
-                    occurrenceIndex = -1;
+                    occurrenceIndex = IndexOfWord(text, word, currentIndex + 1);
                 }
                 else
                 {
@@ -62,9 +62,9 @@ namespace Forbidden_words
             // the word is next to end
             else if (currentIndex == text.Length - word.Length)
             {
-                if (char.IsLetter(text[currentIndex - 1]))
+                if (char.IsLetterOrDigit(text[currentIndex - 1]))
                 {
-                    occurrenceIndex = -1;
+                    occurrenceIndex = IndexOfWord(text, word, currentIndex + 1);
                 }
                 else
                 {
@@ -77,7 +77,7 @@ namespace Forbidden_words
             {
                 if (char.IsLetterOrDigit(text[currentIndex + word.Length]) || char.IsLetterOrDigit(text[currentIndex - 1]))
                 {
-                    occurrenceIndex = -1;
+                    occurrenceIndex = IndexOfWord(text, word, currentIndex + 1);
                 }
                 else
                 {
