@@ -31,7 +31,7 @@ namespace Forbidden_words
 
             if (textLenght < wordLenght)
             {
-                throw new ArgumentException();
+                return -1;
             }
 
             if (startIndex == 0 && string.Compare(text, word, StringComparison.OrdinalIgnoreCase) == 0)
