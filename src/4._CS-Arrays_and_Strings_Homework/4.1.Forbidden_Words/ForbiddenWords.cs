@@ -10,9 +10,9 @@ namespace Forbidden_words
             string text = "Microsoft announced its next generation PHP compiler called PHP4NET. It is based on .NET Framework 4.0 and is implemented as a dynamic language in CLR. Read more news from MICROSOFT at their web site: http://www.microsoft.com.";
             string[] words = { "PHP", "CLR", "Microsoft" };
 
-            Censorship inputOftheCensorship = new Censorship(text, words);
+            Censorship censorship = new Censorship(text, words);
 
-            string censoredText = inputOftheCensorship.CensorshipText();
+            string censoredText = censorship.CensorshipText();
             Console.WriteLine(censoredText);
         }
     }
